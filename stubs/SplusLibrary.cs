@@ -12,8 +12,6 @@ namespace Crestron.Logos.SplusLibrary
         // Waits until the delimiter is in the buffer, then takes the text up to and including it out of the buffer.
         public static string Gather(string delimiter, BufferInput buffer) { return buffer.Gather(delimiter); }
 
-        public static void ClearBuffer(BufferInput buffer) { buffer.Clear(); }
-
         public static int Length(string text) { return text.Length; }
 
         public static int GetLastModifiedArrayIndex(SignalEventArgs args) { return args.ArrayIndex; }

@@ -267,11 +267,6 @@ namespace Crestron.Logos.SplusObjects
                 return taken;
             }
         }
-
-        internal void Clear()
-        {
-            lock (buffer) buffer.Clear();
-        }
     }
 
     public abstract class OutputSignal

@@ -13,5 +13,13 @@ namespace AnthemMRXx40.Tests
             host.Push("POWEROFF");
             host.Expect("TX$=Z1POW0;");
         }
+
+        [Fact]
+        public void RepliesArrivingInOneChunkAreEachHandled()
+        {
+            var host = new ModuleHost("Chunk");
+            host.Rx("Z1POW1;Z1MUT1;Z1INP4;");
+            host.Expect("POWERON_FB=1", "MUTE_FB=1", "SOURCE_FB=4");
+        }
     }
 }

@@ -1172,8 +1172,6 @@ namespace UserModule_ANTHEN_MRX_X40
                         ANTHEM . recv ( RECEIVE .ToString() ) ; 
                         } 
                     
-                    __context__.SourceCodeLine = 360;
-                    Functions.ClearBuffer ( RX__DOLLAR__ ) ; 
                     __context__.SourceCodeLine = 355;
                     } 
                 
