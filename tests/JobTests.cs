@@ -15,6 +15,16 @@ namespace AnthemMRXx40.Tests
         }
 
         [Fact]
+        public void DolbyRangeSendsTheDolbyRangeCommandForTheSource()
+        {
+            var host = new ModuleHost("DolbyRange");
+            host.Rx("Z1INP3;");
+            host.Expect("SOURCE_FB=3");
+            host.Analog("DOLBYRANGE", 1);
+            host.Expect("TX$=IS3DV1;");
+        }
+
+        [Fact]
         public void RepliesArrivingInOneChunkAreEachHandled()
         {
             var host = new ModuleHost("Chunk");

@@ -1073,7 +1073,7 @@ namespace UserModule_ANTHEN_MRX_X40
             
             
             __context__.SourceCodeLine = 330;
-            ANTHEM . SpeakerProfile ( INSTANCENAME  .ToString(), (ushort)( SOURCE_FB  .Value ), (ushort)( DOLBYRANGE  .UshortValue )) ; 
+            ANTHEM . DolbyRange ( INSTANCENAME  .ToString(), (ushort)( SOURCE_FB  .Value ), (ushort)( DOLBYRANGE  .UshortValue )) ; 
             
             
             } 
