@@ -25,6 +25,17 @@ namespace AnthemMRXx40.Tests
         }
 
         [Fact]
+        public void InputRepliesAreReadForOneAndTwoDigitInputs()
+        {
+            var host = new ModuleHost("TwoDigits");
+            host.Rx("ICN12;IS3INTV;IS12INGame;IS3SP1;IS12SP2;");
+            host.Expect("SPEAKERPROFILE_FB=2", "SPEAKERPROFILE_FB=3");
+            host.Push("ENABLE");
+            host.Expect("INPUTNAME[3]=TV", "INPUTNAME[12]=Game");
+            host.Expect("AUDIOINFORMAT$=No Input"); // the end of the status poll
+        }
+
+        [Fact]
         public void RepliesArrivingInOneChunkAreEachHandled()
         {
             var host = new ModuleHost("Chunk");

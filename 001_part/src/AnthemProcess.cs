@@ -199,8 +199,9 @@ namespace AnthemMRXx40 {
         private void ProcessInput(string data) 
         {
             //contains input data
-            ushort input = (ushort)Char.GetNumericValue(data[2]);
-            string cmd = data.Substring(3,2);
+            int digits = Char.IsDigit(data[3])?2:1;
+            ushort input = (ushort)Convert.ToInt32(data.Substring(2,digits));
+            string cmd = data.Substring(2+digits,2);
             CrestronConsole.PrintLine("INPUT_SELECT: num: {0}, cmd:{1}", input,cmd);
             switch(cmd)
             {
@@ -214,7 +215,7 @@ namespace AnthemMRXx40 {
                         
                 case "SP":      //Speaker Profile for Input
 
-                    ushort prof = (ushort)Convert.ToInt32(data.Substring(5));
+                    ushort prof = (ushort)Convert.ToInt32(data.Substring(4+digits));
                         CrestronConsole.PrintLine("Updating Speaker Profile to {0}", prof);
                     MRXZoneAudio.Profile = prof;
                     break;
