@@ -104,7 +104,7 @@ namespace Crestron.Logos.SplusObjects
 
         protected void Trace(string format, params object[] args)
         {
-            Console.Error.WriteLine(format, args);
+            CrestronConsole.PrintLine(format, args);
         }
 
         protected void MakeString(StringOutput output, string format, params object[] args)
