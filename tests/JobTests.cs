@@ -196,10 +196,10 @@ namespace AnthemMRXx40.Tests
         public void InputRepliesAreReadForOneAndTwoDigitInputs()
         {
             var host = new ModuleHost("TwoDigits");
-            host.Rx("ICN12;IS3INTV;IS12INGame;IS3SP1;IS12SP2;");
+            host.Rx("ICN30;IS3INTV;IS12INGame;IS3SP1;IS12SP2;IS30INZone;");
             host.Expect("SPEAKERPROFILE_FB=2", "SPEAKERPROFILE_FB=3");
             host.Push("ENABLE");
-            host.Expect("INPUTNAME[3]=TV", "INPUTNAME[12]=Game");
+            host.Expect("INPUTNAME[3]=TV", "INPUTNAME[12]=Game", "INPUTNAME[30]=Zone");
             host.Expect("AUDIOINFORMAT$=No Input"); // the end of the status poll
         }
 

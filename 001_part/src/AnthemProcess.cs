@@ -10,7 +10,7 @@ namespace AnthemMRXx40 {
         //Contains Zone States, Instance 0 is always Main Zone, Instance 1 is always Zone2
         public State MRXState = new State();
         public SystemState MRXSystemState = new SystemState();
-        public string[] MRXInputNames = new string[30];
+        public string[] MRXInputNames = new string[31];
         public ZoneAudio MRXZoneAudio = new ZoneAudio();
 	
 	#endregion
