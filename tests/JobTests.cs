@@ -22,14 +22,14 @@ namespace AnthemMRXx40.Tests
         public void StatusPollQueriesTheUnitAndReportsWhatItAnswered()
         {
             var host = new ModuleHost("Poll");
-            host.Rx("IDSv1.4;IDMMRX 740;DSPIDS2.1;LCDIDS3.0;GSN1234;IDB2025-01-02;IDHrevB;NMHVER2;ICN2;");
+            host.Rx("IDSv1.4;IDMMRX 740;DSPIDS2.1;LCDIDS3.0;GSN1234;IDB2025-01-02;IDHrevB;NMSVER1.05;NMHVER2;ICN2;");
             host.Rx("SSSP10Movie;SSSP40Night;IS1INTV;IS2INBlu-ray;");
             host.Push("ENABLE");
             host.Expect("TX$=DSPIDS?;", "TX$=LCDIDS?;", "TX$=GSN?;", "TX$=IDB?;", "TX$=IDH?;", "TX$=NMSVER?;",
                 "TX$=NMHVER?;", "TX$=ICN?;", "TX$=IDM?;", "TX$=IDS?;", "TX$=DSPIDS?;",
                 "TX$=SSSP10?;", "TX$=SSSP20?;", "TX$=SSSP30?;", "TX$=SSSP40?;",
                 "FIRMWARE=v1.4", "MODEL=MRX 740", "DSPVERSION=2.1", "LCDCVERSION=3.0", "SERIAL=1234",
-                "BUILDDATE=2025-01-02", "HARDWARE=revB", "TOTALINPUTS=2",
+                "BUILDDATE=2025-01-02", "HARDWARE=revB", "NETSOFTWARE=1.05", "NETHARDWARE=2", "TOTALINPUTS=2",
                 "SPEAKERPROFILENAME[1]=Movie", "SPEAKERPROFILENAME[4]=Night", "TX$=IS1IN?;", "TX$=IS2IN?;",
                 "INPUTNAME[1]=TV", "INPUTNAME[2]=Blu-ray",
                 "TX$=SSSP10?;", "TX$=SSSP40?;",

@@ -235,11 +235,11 @@ namespace AnthemMRXx40 {
             switch(cmd)
             {
                 case "NMH":
-                    MRXSystemState.NetHardware = data.Substring(3);
+                    MRXSystemState.NetHardware = data.Substring(6);
                     break;
 
                 case "NMS":
-                    MRXSystemState.NetSoftware = data.Substring(3);
+                    MRXSystemState.NetSoftware = data.Substring(6);
                     break;
 
                 default:
