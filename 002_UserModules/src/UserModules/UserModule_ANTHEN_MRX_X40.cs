@@ -1390,14 +1390,14 @@ namespace UserModule_ANTHEN_MRX_X40
             } 
         
         __context__.SourceCodeLine = 447;
-        if ( Functions.TestForTrue  ( (Functions.BoolToInt (POWERON_FB  .Value != __eventInfo__ . Main . Power))  )) 
+        if ( Functions.TestForTrue  ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt (POWERON_FB  .Value != __eventInfo__ . Main . Power) )  ||  Functions.TestForTrue ( Functions.BoolToInt (POWEROFF_FB  .Value == __eventInfo__ . Main . Power) ) ) )) 
             { 
             __context__.SourceCodeLine = 447;
             UPDATEPOWERFB (  __context__ , (ushort)( __eventInfo__ . Main . Power )) ; 
             } 
         
         __context__.SourceCodeLine = 448;
-        if ( Functions.TestForTrue  ( (Functions.BoolToInt (Z2POWERON_FB  .Value != __eventInfo__ . Zone2 . Power))  )) 
+        if ( Functions.TestForTrue  ( Functions.BoolToInt ( Functions.TestForTrue ( Functions.BoolToInt (Z2POWERON_FB  .Value != __eventInfo__ . Zone2 . Power) )  ||  Functions.TestForTrue ( Functions.BoolToInt (Z2POWEROFF_FB  .Value == __eventInfo__ . Zone2 . Power) ) ) )) 
             { 
             __context__.SourceCodeLine = 448;
             UPDATEZ2POWERFB (  __context__ , (ushort)( __eventInfo__ . Zone2 . Power )) ; 
