@@ -141,7 +141,6 @@ namespace AnthemMRXx40 {
         public void Info(string data) 
         {
             string cmd = data.Substring(0,3);
-            string val = data.Substring(3);
             if(cmd.Substring(0,2) == "IS")
             {
                 ProcessInput(data);
@@ -230,7 +229,6 @@ namespace AnthemMRXx40 {
         public void Network(string data) 
         {
             string cmd = data.Substring(0,3);
-            string val = data.Substring(3);
 
             switch(cmd)
             {
