@@ -3,8 +3,8 @@ using Xunit;
 
 namespace AnthemMRXx40.Tests
 {
-    /// <summary>The jobs of the module, each from its input signal to TX$ or its outputs, as a host drives it.</summary>
-    public class JobTests
+    /// <summary>What the module does, each from its input signal to TX$ or its outputs, as a host drives it.</summary>
+    public class ModuleTests
     {
         [Fact]
         public void LoadJoinsInstanceNameAndFeedback()
